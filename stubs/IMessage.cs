@@ -1,0 +1,7 @@
+// Stand-in for the messaging library's message interface.
+namespace Tekla.Technology.Messaging
+{
+    public interface IMessage
+    {
+    }
+}

@@ -31,8 +31,7 @@ namespace Tekla.Messaging.Email
             {
                 // Waits up to 120 for the service reply; any failure, including a timeout, is
                 // caught below and returned as Success false.
-                var result = await SendAsync<EmailSendResult>((IMessage)emailMessage, 120).ConfigureAwait(false);
-                return result;
+                return await SendAsync<EmailSendResult>(emailMessage, 120).ConfigureAwait(false);
             }
             catch (Exception ex)
             {

@@ -29,7 +29,7 @@ namespace Tekla.Messaging.Email
 
             try
             {
-                // Waits up to 120 for the service reply; any failure, including a timeout, is
+                // Waits up to 120 s for the service reply; any failure, including a timeout, is
                 // caught below and returned as Success false.
                 return await SendAsync<EmailSendResult>(emailMessage, 120).ConfigureAwait(false);
             }
